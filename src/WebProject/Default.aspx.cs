@@ -49,12 +49,11 @@ internal class WebProject_Default_aspx : Page
         var lMetaData = new WebProject_Controls_MetaData_ascx();
         lMetaData.Context = Context;
         lMetaData.SiteName = "Sample Website.";
-        lMetaData.TwitterHandle = "@ExampleCorp";
+        lMetaData.TwitterHandle = "ExampleCorp";
         lMetaData.Description = "Description goes here";
         lMetaData.Keywords = "keywords;go;here";
-        // Image is appended after the site host by the meta control, so a full URL here ends up
-        // doubled in the tag.
-        lMetaData.Image = "https://www.examplecorp.example/images/site-logos/examplecorp-2048.png";
+        // Image is appended after the site host by the meta control, so it is a path on the site.
+        lMetaData.Image = "/images/site-logos/examplecorp-2048.png";
         lMetaData.CardTitle = "Card Title Goes Here.";
         lMetaData.RenderControl(this);
         Response.Write("\n      ");
