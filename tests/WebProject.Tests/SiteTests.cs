@@ -63,9 +63,9 @@ public class ControlTests
         return lPage.Response.ToString();
     }
 
-    private static string Render(Control aControl, string aPath)
+    private static string Render(Control aControl)
     {
-        aControl.Context = new HttpContext(aPath, new Page());
+        aControl.Context = new HttpContext("/", new Page());
         aControl.RenderControl(aControl);
         return aControl.Response.ToString();
     }
@@ -96,7 +96,7 @@ public class ControlTests
     [Fact]
     public void MetaDataWithoutImageOrSiteName()
     {
-        var lOutput = Render(new WebProject_Controls_MetaData_ascx(), "/");
+        var lOutput = Render(new WebProject_Controls_MetaData_ascx());
         Assert.DoesNotContain("og:image", lOutput);
         Assert.DoesNotContain("twitter:", lOutput);
         Assert.Contains("<meta property=\"og:sitename\" content=\"Example Corp.", lOutput);
@@ -105,7 +105,7 @@ public class ControlTests
     [Fact]
     public void DummyControlWritesItsPageID()
     {
-        Assert.EndsWith("Control for home", Render(new WebProject_Controls_DummyControl_ascx { PageID = "home" }, "/"));
-        Assert.EndsWith("Control for ", Render(new WebProject_Controls_DummyControl_ascx(), "/"));
+        Assert.EndsWith("Control for home", Render(new WebProject_Controls_DummyControl_ascx { PageID = "home" }));
+        Assert.EndsWith("Control for ", Render(new WebProject_Controls_DummyControl_ascx()));
     }
 }
