@@ -14,9 +14,7 @@ internal class WebProject_Default_aspx : Page
 
     public WebProject_Default_aspx()
     {
-        // Template names must match those the master page looks up; "HeadMetaDataBlock" is
-        // registered here but the master page only looks up "Banner" and "Content", so this block
-        // is not rendered.
+        // Template names must match those the master page looks up.
         AddContentTemplate("HeadMetaDataBlock", new CompiledTemplateBuilder(new BuildTemplateMethod(__RenderControl_HeadMetaDataBlock)));
         AddContentTemplate("Content", new CompiledTemplateBuilder(new BuildTemplateMethod(__RenderControl_Content)));
     }

@@ -28,10 +28,12 @@ public class ServerTests
         var lResponse = await Client.GetAsync("/");
         var lBody = await lResponse.Content.ReadAsStringAsync();
         Assert.Equal(HttpStatusCode.OK, lResponse.StatusCode);
+        var lMeta = lBody.IndexOf("<meta name=\"keywords\"");
         var lHeader = lBody.IndexOf("siteheader-v5");
         var lContent = lBody.IndexOf("This is a test page");
         var lFooter = lBody.IndexOf("FOOTER");
-        Assert.True(lHeader >= 0 && lHeader < lContent && lContent < lFooter);
+        Assert.True(lMeta >= 0 && lMeta < lHeader && lHeader < lContent && lContent < lFooter);
+        Assert.DoesNotContain("ContentPlaceHolder", lBody);
     }
 
     [Theory]
