@@ -20,10 +20,9 @@ internal class WebProject_Controls_DummyControl_ascx : HappinessPage
 
         public override void RenderControl(Control __Container)
       {
-          var __this = this;
                     Response.Write("\n      ");
           Response.Write("\n\n      Control for ");
-          Response.Write(__this.PageID);
+          Response.Write(this.PageID);
 
       }
 }
