@@ -9,14 +9,14 @@ namespace WebProject.Properties {
     /// </summary>
     internal class Settings : global::System.Configuration.ApplicationSettingsBase {
 
-        private static object fDefaultInstance;
+        private static Settings fDefaultInstance;
 
-    public static object Default {
+    public static Settings Default {
       get {
         // Unlocked null check: two threads on first use may each build an instance, and the last
         // write wins.
-        if ((fDefaultInstance == null)) {
-          fDefaultInstance = ((Settings)(global::System.Configuration.SettingsBase.Synchronized(new Settings())));
+        if (fDefaultInstance == null) {
+          fDefaultInstance = (Settings)global::System.Configuration.SettingsBase.Synchronized(new Settings());
         }
         return fDefaultInstance;
       }
