@@ -1,5 +1,5 @@
 // Stand-in for the imported web-page framework: only the members the site's files call,
-// with a small HTTP server on the framework's HttpListener.
+// with a small HTTP server on .NET's HttpListener.
 using System;
 using System.Collections.Generic;
 using System.Net;
